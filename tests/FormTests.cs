@@ -17,6 +17,14 @@ namespace DorroVio.Tests {
         internal static T Field<T>(Form1 form, String name) {
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
+        internal static object Call(Form1 form, String method, params object[] args) {
+            try {
+                return typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            }
+            catch(TargetInvocationException e) {
+                throw e.InnerException;
+            }
+        }
         [Fact]
         public void StartListsThisMachinesIPv4InterfacesAndSelectsTheFirst() {
             String[] machineAddresses = NetworkInterface.GetAllNetworkInterfaces()
