@@ -22,6 +22,7 @@ namespace Converter {
             for(int i = 0; i < 6; i++) {
                 mac[i] = Convert.ToByte(macParts[i], 16);
             }
+            String macText = BitConverter.ToString(mac).Replace('-', ':');
             IPAddress bindAddress = args.Length > 1 ? IPAddress.Parse(args[1]) : IPAddress.Any;
             // The factory values are the ones BuildRestoreMessage sends.
             Dictionary<String, String> settings = new Dictionary<String, String> {
@@ -30,7 +31,7 @@ namespace Converter {
             };
             UdpClient udpClient = new UdpClient(new IPEndPoint(bindAddress, 50001));
             udpClient.EnableBroadcast = true;
-            Console.WriteLine("Conversor " + BitConverter.ToString(mac).Replace('-', ':') + " em " + bindAddress + ":50001");
+            Console.WriteLine("Conversor " + macText + " em " + bindAddress + ":50001");
             while(true) {
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
                 byte[] request = udpClient.Receive(ref sender);
@@ -40,7 +41,7 @@ namespace Converter {
                 // Windows hands the sender a copy of its own broadcast, and Form1 reads and discards
                 // it before the answer, so that copy is sent first.
                 udpClient.Send(request, request.Length, sender);
-                byte[] answer = Answer(Encoding.ASCII.GetString(request, 8, request.Length - 8), mac, settings);
+                byte[] answer = Answer(Encoding.ASCII.GetString(request, 8, request.Length - 8), mac, macText, settings);
                 udpClient.Send(answer, answer.Length, sender);
             }
         }
@@ -52,7 +53,7 @@ namespace Converter {
             }
             return true;
         }
-        private static byte[] Answer(String requestLines, byte[] mac, Dictionary<String, String> settings) {
+        private static byte[] Answer(String requestLines, byte[] mac, String macText, Dictionary<String, String> settings) {
             StringBuilder lines = new StringBuilder();
             Dictionary<String, String> writes = new Dictionary<String, String>();
             // The first line is the rest of the MA line and the second the PW line.
@@ -64,7 +65,7 @@ namespace Converter {
                 String key = keyLines[i].Substring(0, 2);
                 String value = keyLines[i].Substring(2);
                 if(value.Length == 0 && key == "MC") {
-                    lines.Append("MC" + BitConverter.ToString(mac).Replace('-', ':') + "\r\n");
+                    lines.Append("MC" + macText + "\r\n");
                 }
                 else if(value.Length == 0 && key == "ST") {
                     lines.Append("ST" + (settings["OP"] == "3" ? "UDP" : "OPEN") + "\r\n");
