@@ -7,7 +7,9 @@
 using IPAddressControlLib;
 using ISEAGE.May610.Diagrammer;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -149,11 +151,9 @@ namespace DorroVio {
         }
         private String SetDeviceConfig(IPEndPoint localEndPoint, IPEndPoint remoteEndPoint, String macAddress, String[] configurations) {
             string readData = "";
-            // This first instance is replaced right away by the bound one and never closed; only
-            // the bound client is closed at the end.
             UdpClient udpClient = new UdpClient();
             try {
-                udpClient = new UdpClient(localEndPoint);
+                udpClient.Client.Bind(localEndPoint);
                 udpClient.Client.ReceiveTimeout = 2000;
                 udpClient.EnableBroadcast = true;
                 byte[] sendMessage = this.BuildConfigMessage(macAddress, configurations);
@@ -296,15 +296,17 @@ namespace DorroVio {
         }
         private void SearchDevices(IPEndPoint localEndPoint, IPEndPoint remoteEndPoint, String macAddress) {
             UdpClient udpClient = new UdpClient();
+            bool sent = false;
             try {
                 // Binding to the chosen interface's IPv4 address picks which network the broadcast
                 // leaves through. If another program already holds port 50001, the SocketException
-                // goes to the generic catch below with no message.
-                udpClient = new UdpClient(localEndPoint);
+                // goes up to SearchButton_Click, which shows it, as it does a malformed MAC's error.
+                udpClient.Client.Bind(localEndPoint);
                 udpClient.Client.ReceiveTimeout = 3000;
                 udpClient.EnableBroadcast = true;
                 byte[] sendMessage = this.BuildSearchMessage(macAddress);
                 udpClient.Send(sendMessage, sendMessage.Length, remoteEndPoint);
+                sent = true;
                 devicesListView.Items.Clear();
                 // Reads replies until Receive times out after 3000 ms; that timeout exception is
                 // the normal way out of this loop, and its catch is what ends the search.
@@ -329,16 +331,18 @@ namespace DorroVio {
                     }
                 }
             }
-            catch {
-                // Any exception lands here, including parse errors in a malformed reply, and ends
-                // the search early; the empty-list warning is shown only when nothing was
-                // collected.
+            catch when(sent) {
+                // Any exception after the request is sent lands here, including parse errors in a
+                // malformed reply, and ends the search early; the empty-list warning is shown only
+                // when nothing was collected.
                 if(devicesListView.Items.Count == 0) {
                     MessageBox.Show("Nenhum indicador encontrado", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 devicesListView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
             }
-            udpClient.Close();
+            finally {
+                udpClient.Close();
+            }
         }
         /// <summary>
         /// Maps the converter's status word to the list text. OPEN and CONNECT both show as "TCP";
@@ -454,7 +458,7 @@ namespace DorroVio {
             String[] deviceInfo = new String[9];
             UdpClient udpClient = new UdpClient();
             try {
-                udpClient = new UdpClient(localEndPoint);
+                udpClient.Client.Bind(localEndPoint);
                 udpClient.Client.ReceiveTimeout = 2000;
                 udpClient.EnableBroadcast = true;
                 byte[] sendMessage = this.BuildInfoMessage(macAddress);
@@ -544,7 +548,7 @@ namespace DorroVio {
             this.remotePort.Enabled = !tcpServerRadioButton.Checked;
         }
         private void NetworkInterfacesList_Click(object sender, EventArgs e) {
-            this.networkInterfacesList.Items.Clear();
+            List<Object> entries = new List<Object>();
             NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
             foreach(NetworkInterface networkInterface in networkInterfaces) {
                 // Only interfaces that are up and not loopback or tunnel are listed, and only
@@ -556,13 +560,21 @@ namespace DorroVio {
                             if(networkInterfaceProperty.Address.AddressFamily == AddressFamily.InterNetwork) {
                                 // Each entry is "address:description", and every caller takes the
                                 // address back as the text before the first ':'.
-                                this.networkInterfacesList.Items.Add(networkInterfaceProperty.Address.ToString() + ":" + networkInterface.Description);
+                                entries.Add(networkInterfaceProperty.Address.ToString() + ":" + networkInterface.Description);
                             }
                         }
                     }
                     catch {
                     }
                 }
+            }
+            // A click that only opens and closes the list must not lose the chosen interface, so
+            // the list is refilled only when the interfaces changed, keeping the choice if listed.
+            if(!this.networkInterfacesList.Items.Cast<Object>().SequenceEqual(entries)) {
+                Object selectedItem = this.networkInterfacesList.SelectedItem;
+                this.networkInterfacesList.Items.Clear();
+                this.networkInterfacesList.Items.AddRange(entries.ToArray());
+                this.networkInterfacesList.SelectedItem = selectedItem;
             }
         }
         /// <summary>
@@ -1477,7 +1489,7 @@ namespace DorroVio {
             String readData = "";
             UdpClient udpClient = new UdpClient();
             try {
-                udpClient = new UdpClient(localEndPoint);
+                udpClient.Client.Bind(localEndPoint);
                 udpClient.Client.ReceiveTimeout = 2000;
                 udpClient.EnableBroadcast = true;
                 byte[] sendMessage = this.BuildRestoreMessage(macAddress);

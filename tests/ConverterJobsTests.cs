@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -43,6 +44,13 @@ namespace DorroVio.Tests {
                 FormTests.Call(form, "SearchDevices", local, converter, "FF:FF:FF:FF:FF:FF");
                 ListViewItem item = Assert.Single(FormTests.Field<ListView>(form, "devicesListView").Items.Cast<ListViewItem>());
                 Assert.Equal(new[] { Mac, "127.0.0.2", "TCP" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text));
+                // With that list still shown, a malformed MAC and a port held elsewhere reach SearchButton_Click's warnings.
+                Assert.Throws<FormatException>(() => FormTests.Call(form, "SearchDevices", local, converter, "70:53:3F:00:00:0G"));
+                using(UdpClient holder = new UdpClient()) {
+                    holder.ExclusiveAddressUse = true;
+                    holder.Client.Bind(local);
+                    Assert.Throws<SocketException>(() => FormTests.Call(form, "SearchDevices", local, converter, "FF:FF:FF:FF:FF:FF"));
+                }
             }
         }
         [Fact]

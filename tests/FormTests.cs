@@ -39,6 +39,12 @@ namespace DorroVio.Tests {
                 foreach(object item in interfaces.Items) {
                     Assert.Contains(item.ToString().Split(':')[0], machineAddresses);
                 }
+                // A click that opens and closes the list without a choice keeps the interface and the devices.
+                ListView devices = Field<ListView>(form, "devicesListView");
+                devices.Items.Add("70:53:3F:00:00:01");
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(interfaces, new object[] { EventArgs.Empty });
+                Assert.Equal(0, interfaces.SelectedIndex);
+                Assert.Single(devices.Items);
             }
         }
         [Fact]
