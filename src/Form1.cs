@@ -61,7 +61,7 @@ namespace DorroVio {
         private TextBox udpTextBox;
         private TextBox tcpClientTextBox;
         private TextBox tcpServerTextBox;
-        private TextBox textBox3;
+        private TextBox staticIpTextBox;
         private TextBox dhcpTextBox;
         private TextBox searchOptionsTextBox;
         private TextBox networkInterfaceTextBox;
@@ -699,7 +699,7 @@ namespace DorroVio {
             this.networkConfigurationPanel = new System.Windows.Forms.Panel();
             this.networkConfigurationTextBox = new System.Windows.Forms.TextBox();
             this.dhcpTextBox = new System.Windows.Forms.TextBox();
-            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.staticIpTextBox = new System.Windows.Forms.TextBox();
             this.dnsServerIp = new IPAddressControlLib.IPAddressControl();
             this.buttonsPanel = new System.Windows.Forms.Panel();
             this.searchTextBox = new System.Windows.Forms.TextBox();
@@ -1304,7 +1304,7 @@ namespace DorroVio {
             this.networkConfigurationPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.networkConfigurationPanel.Controls.Add(this.networkConfigurationTextBox);
             this.networkConfigurationPanel.Controls.Add(this.dhcpTextBox);
-            this.networkConfigurationPanel.Controls.Add(this.textBox3);
+            this.networkConfigurationPanel.Controls.Add(this.staticIpTextBox);
             this.networkConfigurationPanel.Controls.Add(this.staticIpRadioButton);
             this.networkConfigurationPanel.Controls.Add(this.localIp);
             this.networkConfigurationPanel.Controls.Add(this.dhcpRadioButton);
@@ -1347,18 +1347,18 @@ namespace DorroVio {
             this.dhcpTextBox.TabStop = false;
             this.dhcpTextBox.Text = "DHCP";
             // 
-            // textBox3
+            // staticIpTextBox
             // 
-            this.textBox3.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            this.textBox3.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBox3.ForeColor = System.Drawing.Color.White;
-            this.textBox3.Location = new System.Drawing.Point(23, 22);
-            this.textBox3.Name = "textBox3";
-            this.textBox3.ReadOnly = true;
-            this.textBox3.Size = new System.Drawing.Size(86, 13);
-            this.textBox3.TabIndex = 45;
-            this.textBox3.TabStop = false;
-            this.textBox3.Text = "IP estático";
+            this.staticIpTextBox.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.staticIpTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.staticIpTextBox.ForeColor = System.Drawing.Color.White;
+            this.staticIpTextBox.Location = new System.Drawing.Point(23, 22);
+            this.staticIpTextBox.Name = "staticIpTextBox";
+            this.staticIpTextBox.ReadOnly = true;
+            this.staticIpTextBox.Size = new System.Drawing.Size(86, 13);
+            this.staticIpTextBox.TabIndex = 45;
+            this.staticIpTextBox.TabStop = false;
+            this.staticIpTextBox.Text = "IP estático";
             // 
             // dnsServerIp
             // 
