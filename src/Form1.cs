@@ -172,8 +172,8 @@ namespace DorroVio {
             catch(SocketException s) {
                 readData = s.SocketErrorCode + ": " + s.Message;
             }
-            catch(Exception msg) {
-                readData = msg.Source + ": " + msg.Message;
+            catch(Exception ex) {
+                readData = ex.Source + ": " + ex.Message;
             }
             udpClient.Close();
             return readData;
@@ -486,8 +486,8 @@ namespace DorroVio {
             catch(SocketException s) {
                 MessageBox.Show(s.Message, s.SocketErrorCode.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            catch(Exception msg) {
-                MessageBox.Show(msg.Message, msg.Source, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            catch(Exception ex) {
+                MessageBox.Show(ex.Message, ex.Source, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             udpClient.Close();
             return deviceInfo;
@@ -1503,8 +1503,8 @@ namespace DorroVio {
             catch(SocketException s) {
                 readData = s.SocketErrorCode + ": " + s.Message;
             }
-            catch(Exception msg) {
-                readData = msg.Source + ": " + msg.Message;
+            catch(Exception ex) {
+                readData = ex.Source + ": " + ex.Message;
             }
             udpClient.Close();
             return readData;
