@@ -161,12 +161,11 @@ namespace DorroVio {
                 // The first datagram received is read and then discarded; only the second is
                 // passed to Validate. If the second never arrives within the 2000 ms timeout, the
                 // SocketException text becomes the result shown to the user.
+                udpClient.Receive(ref remoteEndPoint);
                 byte[] receivedMessage = udpClient.Receive(ref remoteEndPoint);
                 // Replies are newline-separated ASCII lines; the line count alone is what Validate
                 // uses to tell success from error.
                 String[] receivedMessageString = Encoding.ASCII.GetString(receivedMessage).Split('\n');
-                receivedMessage = udpClient.Receive(ref remoteEndPoint);
-                receivedMessageString = Encoding.ASCII.GetString(receivedMessage).Split('\n');
                 readData = this.Validate(receivedMessageString);
             }
             catch(SocketException s) {
@@ -267,8 +266,7 @@ namespace DorroVio {
                     SearchDevices(local, remote, "FF:FF:FF:FF:FF:FF");
                 }
                 else if(unicastIpRadioButton.Checked) {
-                    IPAddress ip2 = new IPAddress(ipAddressControl.GetAddressBytes());
-                    IPEndPoint remote = new IPEndPoint(ip2, 50001);
+                    IPEndPoint remote = new IPEndPoint(new IPAddress(ipAddressControl.GetAddressBytes()), 50001);
                     SearchDevices(local, remote, "FF:FF:FF:FF:FF:FF");
                 }
                 else {
@@ -463,10 +461,9 @@ namespace DorroVio {
                 udpClient.EnableBroadcast = true;
                 byte[] sendMessage = this.BuildInfoMessage(macAddress);
                 udpClient.Send(sendMessage, sendMessage.Length, remoteEndPoint);
+                udpClient.Receive(ref remoteEndPoint);
                 byte[] receivedMessage = udpClient.Receive(ref remoteEndPoint);
                 String[] receivedMessageString = Encoding.ASCII.GetString(receivedMessage).Split('\n');
-                receivedMessage = udpClient.Receive(ref remoteEndPoint);
-                receivedMessageString = Encoding.ASCII.GetString(receivedMessage).Split('\n');
                 // A full info reply has exactly 12 lines: two header lines, the nine values in
                 // request order from line 2 to line 10, and a trailing empty line. Any other count
                 // leaves every entry null.
@@ -1494,10 +1491,9 @@ namespace DorroVio {
                 udpClient.EnableBroadcast = true;
                 byte[] sendMessage = this.BuildRestoreMessage(macAddress);
                 udpClient.Send(sendMessage, sendMessage.Length, remoteEndPoint);
+                udpClient.Receive(ref remoteEndPoint);
                 byte[] receivedMessage = udpClient.Receive(ref remoteEndPoint);
                 String[] receivedMessageString = Encoding.ASCII.GetString(receivedMessage).Split('\n');
-                receivedMessage = udpClient.Receive(ref remoteEndPoint);
-                receivedMessageString = Encoding.ASCII.GetString(receivedMessage).Split('\n');
                 readData = this.ValidateRestore(receivedMessageString);
             }
             catch(SocketException s) {
